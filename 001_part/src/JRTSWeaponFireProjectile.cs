@@ -85,6 +85,7 @@ public class JRTSWeaponFireProjectile : MonoBehaviour
 		if(holdprojectile!=null)
 		{			
 			Transform bitem =  (Transform)Instantiate(holdprojectile, transform.position, transform.rotation);	
+			bitem.gameObject.SetActiveRecursively(true);
 			bitem.rigidbody.useGravity=false;			
 			
 			//apply forward movement
