@@ -34,8 +34,7 @@ public static class Program
 		shot.AddComponent<Rigidbody>();
 		Transform laser = Weapon("Laser", shot), missile = Weapon("Missile", shot);
 		GameObject[] ships = { Ship("Fighter", new Vector3(0, 0, 0), laser, missile), Ship("Cruiser", new Vector3(20, 0, 10), laser, missile) };
-		Scene.Add(new GameObject("Pilot"));
-		Scene.objects[Scene.objects.Count - 1].AddComponent<Pilot>();
+		Scene.Add(new GameObject("Pilot").AddComponent<Pilot>().gameObject);
 		JRTSGame.controltype = "fighter";
 		JRTSGame.currentship = ((JRTSUnitInfo)ships[0].GetComponent(typeof(JRTSUnitInfo))).unittag_name;
 		return ships;
