@@ -17,7 +17,7 @@ public class HudTests
 		Assert.Equal(new[] {
 			"Label 0,60,100,20 Ship:Fighter", "Label 0,80,100,20 Team:0", "Label 0,100,100,20 Health:100/100",
 			"Label 0,120,100,20 Shield:100/100", "Label 0,140,100,20 Weap:Laser", "Label 0,160,100,20 Weap:Missile",
-			"Label 507.85,393.92,200,20 Cruiser", "DrawTexture 599.85,395.92,16,16 progressBarEmpty", "" },
+			"Label 507.85,393.92,200,20 Cruiser", "DrawTexture 599.85,395.92,16,16 progressBarFull", "" },
 			Draw().Split('\n'));
 	}
 

@@ -51,8 +51,8 @@ public class JRTSSpaceshipUnitHUDIcon : MonoBehaviour
 			// offset is 50 and the width 100.
 			if(unitinfo!=null) GUI.Label(new Rect(screenPosition.x - textwidth/2/scale, screenPosition.y - textheight/2/scale, textwidth/scale, textheight/scale), unitinfo.unitname);
 			if( imagemanagement.progressBarFull!=null) 
-			GUI.DrawTexture(new Rect(screenPosition.x - healthBarWidth/2/scale, screenPosition.y - healthBarHeight/2/scale, healthBarWidth/scale, healthBarHeight/scale)
-				,imagemanagement.progressBarEmpty);
+			GUI.DrawTexture(new Rect(screenPosition.x - healthBarWidth/2/scale, screenPosition.y - healthBarHeight/2/scale, healthBarWidth/scale*unitinfo.healthpoint/unitinfo.healthpointcap, healthBarHeight/scale)
+				,imagemanagement.progressBarFull);
 		}	
 		}
 		}
