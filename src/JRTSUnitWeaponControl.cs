@@ -64,8 +64,7 @@ public class JRTSUnitWeaponControl : MonoBehaviour
 				if(slotdata.assignslot==idx && slotdata.holderweapmount!=null)
 				{
 					
-					Transform weaponmount = slotdata.holderweapmount;					
-					JRTSUnitWeaponInfo weapon = (JRTSUnitWeaponInfo)weaponmount.transform.GetComponent(typeof(JRTSUnitWeaponInfo));
+					JRTSUnitWeaponInfo weapon = (JRTSUnitWeaponInfo)slotdata.holderweapmount.transform.GetComponent(typeof(JRTSUnitWeaponInfo));
 					// ExeFire only raises a flag; the shot itself waits for the weapon's cooldown.
 					if(weapon!=null) weapon.ExeFire();
 					

@@ -38,9 +38,7 @@ public class JRTSWeaponFireProjectile : MonoBehaviour
 	
 	public virtual void FixedUpdate () {
 		
-		bool firebullet=true;
-		
-		if( weaponinfo!=null && weaponinfo.bfire== firebullet)
+		if( weaponinfo!=null && weaponinfo.bfire)
 		{
 			
 		// firetime starts at 0, so the first request fires at once. A shot at 10 s with firerate 3
@@ -84,12 +82,12 @@ public class JRTSWeaponFireProjectile : MonoBehaviour
 
 		if(holdprojectile!=null)
 		{			
-			Transform bitem =  (Transform)Instantiate(holdprojectile, transform.position, transform.rotation);	
-			bitem.gameObject.SetActiveRecursively(true);
-			bitem.rigidbody.useGravity=false;			
+			Transform projectile =  (Transform)Instantiate(holdprojectile, transform.position, transform.rotation);	
+			projectile.gameObject.SetActiveRecursively(true);
+			projectile.rigidbody.useGravity=false;			
 			
 			//apply forward movement
-			bitem.rigidbody.AddForce(transform.forward *projectilespeed);
+			projectile.rigidbody.AddForce(transform.forward *projectilespeed);
 		}
 	}
 	
